@@ -125,19 +125,19 @@ public class RingLevelColors : MonoBehaviour
         {
             rend.material = LightBlue;
         }
-        if (PlayerPrefs.GetInt("Rings") == 22)
+        if (PlayerPrefs.GetInt("canvas") == 22)
         {
             rend.material = Purple;
         }
-        if (PlayerPrefs.GetInt("Rings") == 23)
+        if (PlayerPrefs.GetInt("canvas") == 23)
         {
             rend.material = Yellow;
         }
-        if (PlayerPrefs.GetInt("Rings") == 24)
+        if (PlayerPrefs.GetInt("canvas") == 24)
         {
             rend.material = White;
         }
-        if (PlayerPrefs.GetInt("Rings") == 25)
+        if (PlayerPrefs.GetInt("canvas") == 25)
         {
             rend.material = Blue;
         }
