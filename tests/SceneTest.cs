@@ -60,6 +60,10 @@ public abstract class SceneTest : IDisposable
         {
             return new GameObject(name);
         }
+        if (type == typeof(Transform))
+        {
+            return new GameObject(name).transform;
+        }
         if (type == typeof(Material))
         {
             return new Material { name = name };
