@@ -12,13 +12,7 @@ public class AdTests : SceneTest
     public void AdControllerStartsTheBridgeAndRequestsReachTheSdkOnAndroid()
     {
         Application.platform = RuntimePlatform.Android;
-        Add<AdController>("Admanager");
-        Frames(1);
-        BrireVioAds ads = BrireVioAds.getInstance();
-        ads.videoAds();
-        ads.interstitialAds();
-        ads.BannerAds();
-        ads.ShowMoreGame();
+        BrireVioAds ads = StartBridgeAndRequestEveryAd();
         ads.gameObject.SendMessage("OnApplicationPause", true);
         ads.gameObject.SendMessage("OnApplicationPause", false);
         UnityEngine.SceneManagement.SceneManager.LoadScene(1);
@@ -40,6 +34,12 @@ public class AdTests : SceneTest
     [Fact]
     public void OffAndroidTheRequestsSendNothing()
     {
+        StartBridgeAndRequestEveryAd();
+        Assert.Empty(SdkCalls());
+    }
+
+    static BrireVioAds StartBridgeAndRequestEveryAd()
+    {
         Add<AdController>("Admanager");
         Frames(1);
         BrireVioAds ads = BrireVioAds.getInstance();
@@ -47,7 +47,7 @@ public class AdTests : SceneTest
         ads.interstitialAds();
         ads.BannerAds();
         ads.ShowMoreGame();
-        Assert.Empty(SdkCalls());
+        return ads;
     }
 
     string[] SdkCalls()

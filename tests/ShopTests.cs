@@ -29,13 +29,7 @@ public class ShopTests : SceneTest
         Add<PipeShop>("Pipe4", p => p.PipeNumber = 3).ButtonClick();
         Frames(1);
 
-        GameObject[] selected = { buttons.selected1, buttons.selected2, buttons.selected3, buttons.selected4, buttons.selected5, buttons.selected6, buttons.selected7, buttons.selected8, buttons.selected9, buttons.selected10, buttons.selected11 };
-        GameObject[] unselected = { buttons.Unselected1, buttons.Unselected2, buttons.Unselected3, buttons.Unselected4, buttons.Unselected5, buttons.Unselected6, buttons.Unselected7, buttons.Unselected8, buttons.Unselected9, buttons.Unselected10, buttons.Unselected11 };
-        for (int i = 0; i < 11; i++)
-        {
-            Assert.Equal(i == 3, selected[i].activeSelf);
-            Assert.Equal(i != 3, unselected[i].activeSelf);
-        }
+        AssertOnlyMarked(buttons, 3);
         Assert.Same(pipe.Pipe4, pipe.GetComponent<Renderer>().material);
     }
 
@@ -60,13 +54,7 @@ public class ShopTests : SceneTest
         Add<RingShop>("Ring11", r => r.RingNumber = 10).ButtonClick();
         Frames(1);
 
-        GameObject[] selected = { buttons.selected1, buttons.selected2, buttons.selected3, buttons.selected4, buttons.selected5, buttons.selected6, buttons.selected7, buttons.selected8, buttons.selected9, buttons.selected10, buttons.selected11 };
-        GameObject[] unselected = { buttons.Unselected1, buttons.Unselected2, buttons.Unselected3, buttons.Unselected4, buttons.Unselected5, buttons.Unselected6, buttons.Unselected7, buttons.Unselected8, buttons.Unselected9, buttons.Unselected10, buttons.Unselected11 };
-        for (int i = 0; i < 11; i++)
-        {
-            Assert.Equal(i == 10, selected[i].activeSelf);
-            Assert.Equal(i != 10, unselected[i].activeSelf);
-        }
+        AssertOnlyMarked(buttons, 10);
         Assert.Same(ring.Ring11, ring.GetComponent<Renderer>().material);
     }
 
@@ -81,5 +69,22 @@ public class ShopTests : SceneTest
         Assert.False(locks.Hiscore1000.gameObject.activeSelf);
         Assert.True(locks.Hiscore1500.gameObject.activeSelf);
         Assert.True(locks.Hiscore4500.gameObject.activeSelf);
+    }
+
+    /// <summary>
+    /// Index n lights selected(n+1) alone and hides Unselected(n+1) alone.
+    /// </summary>
+    static void AssertOnlyMarked(Component buttons, int chosen)
+    {
+        for (int i = 0; i < 11; i++)
+        {
+            Assert.Equal(i == chosen, Marker(buttons, "selected", i).activeSelf);
+            Assert.Equal(i != chosen, Marker(buttons, "Unselected", i).activeSelf);
+        }
+    }
+
+    static GameObject Marker(Component buttons, string kind, int i)
+    {
+        return (GameObject)buttons.GetType().GetField(kind + (i + 1)).GetValue(buttons);
     }
 }

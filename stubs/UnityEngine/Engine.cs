@@ -105,12 +105,15 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Calls the named method of the component that takes as many arguments as given, if it
-        /// has one.
+        /// Calls the named method of a script that takes as many arguments as given, if it has one.
         /// </summary>
         internal static void Call(Component c, string method, params object[] args)
         {
-            for (System.Type t = c.GetType(); t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
+            if (!(c is MonoBehaviour))
+            {
+                return;
+            }
+            for (System.Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
             {
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {

@@ -1,7 +1,5 @@
 // Stand-in for the Unity engine: the base of everything in a scene. A destroyed object compares
 // equal to null, as in the engine.
-using System;
-
 namespace UnityEngine
 {
     public class Object
