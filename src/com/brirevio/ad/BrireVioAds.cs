@@ -69,27 +69,36 @@ namespace com.brirevio.ad
         }
 
         /// <summary>
-        /// Forwards the pause to the Java manager with the current activity. There is no platform
-        /// check, so this runs JNI calls off Android too.
+        /// Forwards the pause to the Java manager with the current activity; a no-op off Android.
         /// </summary>
         void onPause()
         {
             Debug.Log("onpause");
-            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject appActivity = jc.GetStatic<AndroidJavaObject>("currentActivity");
-            AndroidJavaClass jc1 = new AndroidJavaClass("com.brirevio.ad.ADManager");
-            AndroidJavaObject jo = jc1.CallStatic<AndroidJavaObject>("getInstance");
-            jo.Call("onPause", appActivity);
+            if (Application.platform == RuntimePlatform.Android)
+            {
+                using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject appActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass jc1 = new AndroidJavaClass("com.brirevio.ad.ADManager"))
+                using (AndroidJavaObject jo = jc1.CallStatic<AndroidJavaObject>("getInstance"))
+                {
+                    jo.Call("onPause", appActivity);
+                }
+            }
         }
 
         void onResume()
         {
             Debug.Log("onresume");
-            AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject appActivity = jc.GetStatic<AndroidJavaObject>("currentActivity");
-            AndroidJavaClass jc1 = new AndroidJavaClass("com.brirevio.ad.ADManager");
-            AndroidJavaObject jo = jc1.CallStatic<AndroidJavaObject>("getInstance");
-            jo.Call("onResume", appActivity);
+            if (Application.platform == RuntimePlatform.Android)
+            {
+                using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject appActivity = jc.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaClass jc1 = new AndroidJavaClass("com.brirevio.ad.ADManager"))
+                using (AndroidJavaObject jo = jc1.CallStatic<AndroidJavaObject>("getInstance"))
+                {
+                    jo.Call("onResume", appActivity);
+                }
+            }
         }
 
         /// <summary>
