@@ -12,7 +12,6 @@ public class LevelNumber : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        int count = PlayerPrefs.GetInt("canvas");
         // "canvas" is zero-based, so a stored 0 shows as level 1 and 48 shows as 49.
         CurrNumber = PlayerPrefs.GetInt("canvas") + 1;
         SetStartText();

@@ -11,7 +11,6 @@ public class NextLevelNumber : MonoBehaviour
 
     void Start()
     {
-        int count = PlayerPrefs.GetInt("canvas");
         // Adding 2 is one for the zero-based index and one for the next level, so canvas 0 shows
         // 2.
         NextNumber = PlayerPrefs.GetInt("canvas") + 2;

@@ -38,7 +38,6 @@ public class PipeButtonSelect : MonoBehaviour
     /// </summary>
     void Update()
     {
-        int test = PlayerPrefs.GetInt("Pipes");
         // Select shows exactly one selected marker, and Unselected then shows every other
         // unselected marker.
         Select();

@@ -41,9 +41,6 @@ public class RingsButtonSelecter : MonoBehaviour
     /// </summary>
     private void Update()
     {
-        // currentSkin is read but not used, while Select and Unselected each read "Rings" again
-        // for every branch.
-        int currentSkin = PlayerPrefs.GetInt("Rings");
         // Select and Unselected are independent, so the order of these two calls does not change
         // the result.
         Select();

@@ -5,14 +5,9 @@ using UnityEngine.SceneManagement;
 public class begin : MonoBehaviour
 {
 
-    /// <summary>
-    /// The value read into check is never used; only LoadGame matters here.
-    /// </summary>
     public void ButtonClick()
     {
         LoadGame();
-
-        int check = PlayerPrefs.GetInt("savedFirstRun");
     }
     public void LoadGame()
     {
