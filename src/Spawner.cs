@@ -71,118 +71,118 @@ public class Spawner : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Number")==1)
         {
-            GameObject a = Instantiate(prefab1) as GameObject;
+            GameObject spawned = Instantiate(prefab1);
             // Parenting to the spawner keeps spawned objects grouped under it; the world position
             // comes from the prefab, since Instantiate is called without a position.
-            a.transform.parent = gameObject.transform;
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==2)
         {
-            GameObject b = Instantiate(prefab2) as GameObject;
-            b.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab2);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==3)
         {
-            GameObject c = Instantiate(prefab3) as GameObject;
-            c.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab3);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==4)
         {
-            GameObject d = Instantiate(prefab4) as GameObject;
-            d.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab4);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==5)
         {
-            GameObject e = Instantiate(prefab5) as GameObject;
-            e.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab5);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==6)
         {
-            GameObject f = Instantiate(prefab6) as GameObject;
-            f.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab6);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==7)
         {
-            GameObject g = Instantiate(prefab7) as GameObject;
-            g.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab7);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==8)
         {
-            GameObject h = Instantiate(prefab8) as GameObject;
-            h.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab8);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==9)
         {
-            GameObject i = Instantiate(prefab9) as GameObject;
-            i.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab9);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==10)
         {
-            GameObject j = Instantiate(prefab10) as GameObject;
-            j.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab10);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==11)
         {
-            GameObject k = Instantiate(prefab11) as GameObject;
-            k.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab11);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==12)
         {
-            GameObject l = Instantiate(prefab12) as GameObject;
-            l.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab12);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==13)
         {
-            GameObject m = Instantiate(prefab13) as GameObject;
-            m.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab13);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==14)
         {
-            GameObject n = Instantiate(prefab14) as GameObject;
-            n.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab14);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==15)
         {
-            GameObject o = Instantiate(prefab15) as GameObject;
-            o.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab15);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==16)
         {
-            GameObject p = Instantiate(prefab16) as GameObject;
-            p.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab16);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==17)
         {
-            GameObject q = Instantiate(prefab17) as GameObject;
-            q.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab17);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==18)
         {
-            GameObject r = Instantiate(prefab18) as GameObject;
-            r.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab18);
+            spawned.transform.parent = gameObject.transform;
         }
 
         if (PlayerPrefs.GetInt("Number")==19)
         {
-            GameObject s = Instantiate(prefab19) as GameObject;
-            s.transform.parent = gameObject.transform;
+            GameObject spawned = Instantiate(prefab19);
+            spawned.transform.parent = gameObject.transform;
         }
         
     }
