@@ -16,13 +16,13 @@ public class PipeSelecter : MonoBehaviour
     public Material Pipe9;
     public Material Pipe10;
     public Material Pipe11;
-    Renderer Pipe;
+    Renderer rend;
 
     // Use this for initialization
     void Start()
     {
         // The renderer is cached once; Update depends on it being present.
-        Pipe = GetComponent<Renderer>();
+        rend = GetComponent<Renderer>();
     }
 
     // Update is called once per frame
@@ -33,49 +33,49 @@ public class PipeSelecter : MonoBehaviour
         {
             // Index 0 is also the default when no "Pipes" value is saved, so Pipe1 is the fallback
             // skin.
-            Pipe.material = Pipe1;
+            rend.material = Pipe1;
         }
         if (PlayerPrefs.GetInt("Pipes") == 1)
         {
-            Pipe.material = Pipe2;
+            rend.material = Pipe2;
         }
         if (PlayerPrefs.GetInt("Pipes") == 2)
         {
-            Pipe.material = Pipe3;
+            rend.material = Pipe3;
         }
         if (PlayerPrefs.GetInt("Pipes") == 3)
         {
-            Pipe.material = Pipe4;
+            rend.material = Pipe4;
         }
         if (PlayerPrefs.GetInt("Pipes") == 4)
         {
-            Pipe.material = Pipe5;
+            rend.material = Pipe5;
         }
         if (PlayerPrefs.GetInt("Pipes") == 5)
         {
-            Pipe.material = Pipe6;
+            rend.material = Pipe6;
         }
         if (PlayerPrefs.GetInt("Pipes") == 6)
         {
-            Pipe.material = Pipe7;
+            rend.material = Pipe7;
         }
         if (PlayerPrefs.GetInt("Pipes") == 7)
         {
-            Pipe.material = Pipe8;
+            rend.material = Pipe8;
         }
         if (PlayerPrefs.GetInt("Pipes") == 8)
         {
-            Pipe.material = Pipe9;
+            rend.material = Pipe9;
         }
         if (PlayerPrefs.GetInt("Pipes") == 9)
         {
-            Pipe.material = Pipe10;
+            rend.material = Pipe10;
         }
         if (PlayerPrefs.GetInt("Pipes") == 10)
         {
             // Index 10 maps to the eleventh material; values outside 0 to 10 leave the current
             // material.
-            Pipe.material = Pipe11;
+            rend.material = Pipe11;
         }
     }
 }

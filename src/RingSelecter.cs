@@ -17,12 +17,12 @@ public class RingSelecter : MonoBehaviour
     public Material Ring9;
     public Material Ring10;
     public Material Ring11;
-    Renderer rings;
+    Renderer rend;
     // Use this for initialization
     void Start()
     {
         // The renderer is cached once; Update depends on it being present.
-        rings = GetComponent<Renderer>();
+        rend = GetComponent<Renderer>();
     }
 
     // Update is called once per frame
@@ -33,59 +33,59 @@ public class RingSelecter : MonoBehaviour
         {
             // Index 0 is also the default when no "Rings" value is saved, so Ring1 is the
             // fallback.
-            rings.material = Ring1;
+            rend.material = Ring1;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 1)
         {
-            rings.material = Ring2;
+            rend.material = Ring2;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 2)
         {
-            rings.material = Ring3;
+            rend.material = Ring3;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 3)
         {
-            rings.material = Ring4;
+            rend.material = Ring4;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 4)
         {
-            rings.material = Ring5;
+            rend.material = Ring5;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 5)
         {
-            rings.material = Ring6;
+            rend.material = Ring6;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 6)
         {
-            rings.material = Ring7;
+            rend.material = Ring7;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 7)
         {
-            rings.material = Ring8;
+            rend.material = Ring8;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 8)
         {
-            rings.material = Ring9;
+            rend.material = Ring9;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 9)
         {
-            rings.material = Ring10;
+            rend.material = Ring10;
         }
 
         if (PlayerPrefs.GetInt("Rings") == 10)
         {
             // Index 10 maps to the eleventh material; values outside 0 to 10 keep the current
             // material.
-            rings.material = Ring11;
+            rend.material = Ring11;
         }
     }
 }
